@@ -7,6 +7,8 @@ internal sealed class _SmallBasicProgram
   
   static Primitive columns;
   
+  static Primitive rowsa;
+  
   static Primitive i;
   
   static Primitive j;
@@ -31,6 +33,7 @@ internal sealed class _SmallBasicProgram
     rows = TextWindow.Read();
     TextWindow.Write("Enter the column dimension of the matrix: ");
     columns = TextWindow.Read();
+    rowsa = rows;
     TextWindow.WriteLine("");
     TextWindow.ForegroundColor = "cyan";
     for (i = 1; Primitive.ConvertToBoolean((1d < 0d) ? i >= rows : i <= rows); i += 1d)
@@ -91,7 +94,7 @@ internal sealed class _SmallBasicProgram
     TextWindow.WriteLine("");
     TextWindow.WriteLine("Multiplication for matrices"); // Heading for the matrix multiplication.
     TextWindow.ForegroundColor = "cyan";
-    for (i = 1; Primitive.ConvertToBoolean(i <= rows); i += 1d)
+    for (i = 1; Primitive.ConvertToBoolean(i <= rowsa); i += 1d)
     {
       for (j = 1; Primitive.ConvertToBoolean(j <= columns); j += 1d)
       {

@@ -36,6 +36,9 @@ public class MatrixTests
       Assert.Equal(ab[e] - ab[100 + e], diff[e]);
       Assert.Equal(Enumerable.Range(0, 10).Sum(k => ab[e / 10 * 10 + k] * ab[100 + k * 10 + e % 10]), product[e]);
     }
+    // A 2x3 times B 3x4 is 2x4; the arrays keep the run above, so only the shape is checked.
+    string[] lines = Run("2\n3\n3\n4\n").Split("Multiplication")[1].Split('\n');
+    Assert.Equal(new[] { 4, 4 }, lines.Skip(1).Where(l => l != "").Select(l => Numbers(l).Length));
   }
 
   [Fact]
