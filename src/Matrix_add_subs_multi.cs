@@ -36,9 +36,9 @@ internal sealed class _SmallBasicProgram
     rowsa = rows;
     TextWindow.WriteLine("");
     TextWindow.ForegroundColor = "cyan";
-    for (i = 1; Primitive.ConvertToBoolean((1d < 0d) ? i >= rows : i <= rows); i += 1d)
+    for (i = 1; Primitive.ConvertToBoolean(i <= rows); i += 1d)
     {
-      for (j = 1; Primitive.ConvertToBoolean((1d < 0d) ? j >= columns : j <= columns); j += 1d)
+      for (j = 1; Primitive.ConvertToBoolean(j <= columns); j += 1d)
       {
         matrixa = Primitive.SetArrayValue(Primitive.SetArrayValue(Math.GetRandomNumber(10), Primitive.GetArrayValue(matrixa, i), j), matrixa, i); // Generate a random number for each element of the array.
         TextWindow.Write("| " + Primitive.GetArrayValue(Primitive.GetArrayValue(matrixa, i), j) + "  "); // Print this array.
@@ -53,9 +53,9 @@ internal sealed class _SmallBasicProgram
     columns = TextWindow.Read();
     TextWindow.WriteLine("");
     TextWindow.ForegroundColor = "cyan";
-    for (i = 1; Primitive.ConvertToBoolean((1d < 0d) ? i >= rows : i <= rows); i += 1d)
+    for (i = 1; Primitive.ConvertToBoolean(i <= rows); i += 1d)
     {
-      for (j = 1; Primitive.ConvertToBoolean((1d < 0d) ? j >= columns : j <= columns); j += 1d)
+      for (j = 1; Primitive.ConvertToBoolean(j <= columns); j += 1d)
       {
         matrixb = Primitive.SetArrayValue(Primitive.SetArrayValue(Math.GetRandomNumber(10), Primitive.GetArrayValue(matrixb, i), j), matrixb, i); // Generate a random number for each element of the array.
         TextWindow.Write("| " + Primitive.GetArrayValue(Primitive.GetArrayValue(matrixb, i), j) + "  "); // Print this array.
